@@ -18,7 +18,7 @@ namespace VRBankAPITest {
 
             var hauptkonto = list.personenListe.First().vertragsgegenstaende.First();
             VRBankAPI.TransactionList.Response.RootObject transactionLog;
-            transactionLog = (VRBankAPI.TransactionList.Response.RootObject)(object)api.GetTransactionLog(hauptkonto);
+            transactionLog = (VRBankAPI.TransactionList.Response.RootObject)api.GetTransactionLog(hauptkonto);
 
             Console.WriteLine("Balance: " + hauptkonto.kapitalsaldo + " €");
             Console.WriteLine(Environment.NewLine + "Last transactions");
